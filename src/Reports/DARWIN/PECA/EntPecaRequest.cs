@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using Entity.JalleMex.Darwin;
+
+namespace JalleMex.Reports.DARWIN.PECA
+{
+    [DataContract()]
+    public class EntPecaRequest : EntDwnPecaRequest
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalleMex.Reports.Warehouse.sm
+{
+    public partial class Default
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
