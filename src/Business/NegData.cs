@@ -1,0 +1,36 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Data;
+using System.Linq;
+using MySqlConnector;
+
+namespace Business
+{
+    public static class NegData
+    {
+        public static DataTable Call(string procedure, params object[] args)
+        {
+            DataTable table = new DataTable(procedure);
+            using (MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["JalleMex"].ConnectionString))
+            using (MySqlCommand command = new MySqlCommand("CALL " + procedure + "(" + string.Join(", ", args.Select((a, i) => "@p" + i)) + ")", connection))
+            {
+                for (int i = 0; i < args.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, args[i]);
+                new MySqlDataAdapter(command).Fill(table);
+            }
+            return table;
+        }
+
+        public static string FilesRoot
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["FilesRoot"]); }
+        }
+
+        public static int Count(string procedure, params object[] args)
+        {
+            DataTable table = Call(procedure, args);
+            return table.Rows.Count == 0 ? 0 : System.Convert.ToInt32(table.Rows[0]["totalRows"]);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Entity.JalleMex.Darwin
+{
+    [DataContract]
+    public class EntDwnPecaRequest
+    {
+    }
+}
