@@ -24,7 +24,7 @@ using Entity.JalleMex;
 using Entity.JalleMex.Cmmnts.Add;
 using Entity.JalleMex.Cmmnts.Delete;
 using Entity.JalleMex.Cmmnts.Search;
-using Entity.JalleMex.Darwin.Utils;
+using Entity.JalleMex.Common.Select2.Query;
 using Entity.JalleMex.Public.ADP.Expediente;
 using Entity.JalleMex.Public.Expediente;
 using Entity.JalleMex.Public.Expediente.Descarga;
