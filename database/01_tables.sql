@@ -19,3 +19,8 @@ CREATE TABLE ordenes_carga (oc_id INT PRIMARY KEY, oc_folio VARCHAR(30), cli_id 
   oc_caja VARCHAR(50), oc_sello VARCHAR(50), oc_chofer VARCHAR(100), oc_observaciones VARCHAR(500));
 CREATE TABLE oc_partes (ocp_id INT PRIMARY KEY, oc_id INT, enp_id INT, ocp_cantidad DECIMAL(18,2));
 CREATE TABLE page_labels (pg_key VARCHAR(50), lc_key VARCHAR(10), lbl_key VARCHAR(20), lbl_text VARCHAR(300), usr_id INT NULL);
+CREATE TABLE pedimentos (ped_id INT PRIMARY KEY, ped_numero VARCHAR(20), ped_aduana VARCHAR(10), ped_patente VARCHAR(10),
+  ped_anio VARCHAR(4), cli_id INT, ped_clave VARCHAR(5), ped_tipo_oper VARCHAR(20), ped_fecha_pago DATETIME, ped_path VARCHAR(300));
+CREATE TABLE tipos_expediente (tex_id INT PRIMARY KEY, tex_nombre VARCHAR(100));
+CREATE TABLE expedientes (exp_id INT PRIMARY KEY, cli_id INT, ped_id INT, tex_id INT, exp_referencia VARCHAR(50), exp_fecha DATETIME);
+CREATE TABLE expediente_docs (doc_id INT PRIMARY KEY, exp_id INT, doc_nombre VARCHAR(200), doc_path VARCHAR(300));
