@@ -27,7 +27,8 @@ INSERT IGNORE INTO entrada_danados VALUES (100, 100, 'DAM', 1, 'Caja rota');
 INSERT IGNORE INTO ordenes_carga (oc_id, oc_folio, cli_id, flt_id, oc_fecha) VALUES (100, 'OC-100', 100, 100, '2026-03-05'), (101, 'OC-101', 101, 100, '2026-03-06');
 INSERT IGNORE INTO oc_partes VALUES (100, 100, 101, 5), (101, 100, 100, 2), (102, 101, 102, 1);
 INSERT INTO page_labels VALUES ('VRPTENT', 'es-MX', 'ENTNUM', 'Entrada', NULL), ('VRPTENT', 'es-MX', 'ENTNUM', 'Folio', 100),
-  ('VRPTENT', 'es-MX', 'ENTIMP', 'Importador', NULL), ('VRPTENT', 'en-US', 'ENTNUM', 'Receipt', NULL);");
+  ('VRPTENT', 'es-MX', 'ENTIMP', 'Importador', NULL), ('VRPTENT', 'en-US', 'ENTNUM', 'Receipt', NULL),
+  ('RPTINV', 'es-MX', 'INVTIT', 'Inventario', NULL), ('RPTINVD', 'es-MX', 'INVDPN', 'Parte', NULL), ('RPTINVNP', 'es-MX', 'INPTIT', 'No procesadas', NULL);");
         }
 
         [Fact]
@@ -76,11 +77,24 @@ INSERT INTO page_labels VALUES ('VRPTENT', 'es-MX', 'ENTNUM', 'Entrada', NULL), 
             Assert.Empty(service.GetInventarioDetailChild("E-100", 101));
             var request = new EntReporteInventarioRequest { id_cliente = 100, id_usuario = 100 };
             Assert.Equal("E-101", service.ValralioDS_GetInventario_NP(request).Single().EntFolio);
-            Db.Run(@"INSERT INTO page_labels VALUES ('RPTINV', 'es-MX', 'INVTIT', 'Inventario', NULL), ('RPTINVD', 'es-MX', 'INVDPN', 'Parte', NULL),
-  ('RPTINVNP', 'es-MX', 'INPTIT', 'No procesadas', NULL)");
             Assert.Equal("Inventario", service.GetInventarioLabels("es-MX").Single().INVTIT);
             Assert.Equal("Parte", service.GetInventarioDetailLabels("es-MX").Single().INVDPN);
             Assert.Equal("No procesadas", service.ValralioDS_GetInventario_NP_Labels("es-MX").Single().INPTIT);
+        }
+
+        [Fact]
+        public void ProformasInventarioGoesThroughTheSameData()
+        {
+            var service = new ProformasDataService();
+            var request = new EntReporteInventarioRequest { id_cliente = 100, id_usuario = 100 };
+            Assert.Equal(new[] { "E-100", "E-103" }, service.GetDataInventarioData(request).Select(i => i.EntFolio));
+            Assert.Equal("NP-1", service.GetInventarioDetailedData(100, "E-100").Single().PartNumber);
+            Assert.Equal("E-101", service.ValralioDS_GetInventario_NP(request).Single().EntFolio);
+            Assert.Equal("Inventario", service.GetDataInventarioLabels("es-MX").Single().INVTIT);
+            Assert.Equal("Parte", service.GetInventarioDetailedDataLabels("es-MX").Single().INVDPN);
+            Assert.Equal("No procesadas", service.ValralioDS_GetInventario_NP_Labels("es-MX").Single().INPTIT);
+            request.id_usuario = 101;
+            Assert.Empty(service.GetDataInventarioData(request));
         }
 
         [Fact]

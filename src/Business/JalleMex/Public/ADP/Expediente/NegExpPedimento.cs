@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+using Entity;
+using Entity.JalleMex.Public.ADP.Expediente;
+
+namespace Business.JalleMex.Public.ADP.Expediente
+{
+    public class NegExpPedimento
+    {
+        public int ADP_Search_Count(EntExpPedimentoRequest request)
+        {
+            return NegData.Count("USP_Customs_ADP_Search", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin, request.pedimento, 1, 1);
+        }
+
+        public List<EntExpPedimentoResponse> ADP_Search(EntExpPedimentoRequest request)
+        {
+            return NegData.Call("USP_Customs_ADP_Search", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin, request.pedimento, request.start, request.length).GetAsList<EntExpPedimentoResponse>();
+        }
+
+        public Stream GetPedimentoFile(string e_path)
+        {
+            return new MemoryStream(GetPedimentoBytes(e_path));
+        }
+
+        public byte[] GetPedimentoBytes(string e_path)
+        {
+            return File.ReadAllBytes(Path.Combine(NegData.FilesRoot, Encoding.UTF8.GetString(Convert.FromBase64String(e_path))));
+        }
+
+        public Stream GetPedimentoExpediente(string e_path, int bufferSize)
+        {
+            return Zip(new EntExpPedimentoRequest(), Encoding.UTF8.GetString(Convert.FromBase64String(e_path)), true, bufferSize);
+        }
+
+        public Stream PedimentoADPGetMassiveZIP(EntExpPedimentoRequest request, int bufferSize)
+        {
+            return Zip(request, null, false, bufferSize);
+        }
+
+        public Stream PedimentoExpADPGetMassiveZIP(EntExpPedimentoRequest request, int bufferSize)
+        {
+            return Zip(request, null, true, bufferSize);
+        }
+
+        private static Stream Zip(EntExpPedimentoRequest request, string path, bool expediente, int bufferSize)
+        {
+            MemoryStream stream = new MemoryStream();
+            using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+                foreach (DataRow row in NegData.Call("USP_Customs_ADP_Files", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin, request.pedimento, path, expediente).Rows)
+                    using (Stream entry = zip.CreateEntry((string)row[0]).Open())
+                    using (FileStream file = File.OpenRead(Path.Combine(NegData.FilesRoot, (string)row[0])))
+                        file.CopyTo(entry, bufferSize);
+            stream.Position = 0;
+            return stream;
+        }
+    }
+}
