@@ -21,7 +21,8 @@ BEGIN
 END //
 CREATE PROCEDURE USP_Facturas_Files(p_fct_id INT)
 BEGIN
-  SELECT fct_xml, fct_pdf FROM facturas WHERE fct_id = p_fct_id;
+  SELECT SUBSTRING_INDEX(fct_xml, '/', -1) AS name, fct_xml AS path FROM facturas WHERE fct_id = p_fct_id
+  UNION ALL SELECT SUBSTRING_INDEX(fct_pdf, '/', -1), fct_pdf FROM facturas WHERE fct_id = p_fct_id;
 END //
 CREATE PROCEDURE USP_Facturas_Detail(p_fct_id INT, p_start INT, p_length INT)
 BEGIN

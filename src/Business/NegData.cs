@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.IO.Compression;
 using System.Data;
 using System.Linq;
 using MySqlConnector;
@@ -31,6 +32,24 @@ namespace Business
         {
             DataTable table = Call(procedure, args);
             return table.Rows.Count == 0 ? 0 : System.Convert.ToInt32(table.Rows[0]["totalRows"]);
+        }
+
+        public static Stream Zip(DataTable files, string name, string path, int bufferSize)
+        {
+            MemoryStream stream = new MemoryStream();
+            using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+            {
+                foreach (DataRow row in files.Rows)
+                {
+                    using (Stream entry = zip.CreateEntry(row[name].ToString()).Open())
+                    using (FileStream file = File.OpenRead(Path.Combine(FilesRoot, row[path].ToString())))
+                    {
+                        file.CopyTo(entry, bufferSize);
+                    }
+                }
+            }
+            stream.Position = 0;
+            return stream;
         }
     }
 }

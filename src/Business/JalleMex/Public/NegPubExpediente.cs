@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.IO.Compression;
 using Entity.JalleMex.Public.Expediente;
 using Entity.JalleMex.Public.Expediente.Descarga;
 
@@ -31,17 +30,7 @@ namespace Business.JalleMex.Public
 
         public Stream DownloadFiles(EntGridExpResponse request)
         {
-            MemoryStream stream = new MemoryStream();
-            using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
-            {
-                foreach (DataRow row in NegData.Call("USP_Expediente_Docs", request.exp_id, 1, -1).Rows)
-                {
-                    using (Stream entry = zip.CreateEntry(row["nombre"].ToString()).Open())
-                    using (Stream file = File.OpenRead(Path.Combine(NegData.FilesRoot, row["doc_path"].ToString())))
-                        file.CopyTo(entry);
-                }
-            }
-            return stream;
+            return NegData.Zip(NegData.Call("USP_Expediente_Docs", request.exp_id, 1, -1), "nombre", "doc_path", 4096);
         }
 
         public Stream DownloadFile(EntDownloadRequest request)

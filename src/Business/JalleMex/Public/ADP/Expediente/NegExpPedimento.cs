@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.IO.Compression;
 using System.Text;
 using Entity;
 using Entity.JalleMex.Public.ADP.Expediente;
@@ -48,14 +47,7 @@ namespace Business.JalleMex.Public.ADP.Expediente
 
         private static Stream Zip(EntExpPedimentoRequest request, string path, bool expediente, int bufferSize)
         {
-            MemoryStream stream = new MemoryStream();
-            using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
-                foreach (DataRow row in NegData.Call("USP_Customs_ADP_Files", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin, request.pedimento, path, expediente).Rows)
-                    using (Stream entry = zip.CreateEntry((string)row[0]).Open())
-                    using (FileStream file = File.OpenRead(Path.Combine(NegData.FilesRoot, (string)row[0])))
-                        file.CopyTo(entry, bufferSize);
-            stream.Position = 0;
-            return stream;
+            return NegData.Zip(NegData.Call("USP_Customs_ADP_Files", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin, request.pedimento, path, expediente), "path", "path", bufferSize);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.IO.Compression;
 using System.Text;
 using Entity.JalleMex.Public.Finanzas.Facturacion;
 using Entity.JalleMex.Public.Finanzas.Facturacion.Depositos;
@@ -27,21 +26,7 @@ namespace Business.JalleMex.Public.Finanzas.Facturacion
 
         public Stream GetFacturaZIP(string encoded_fct, int bufferSize)
         {
-            DataTable files = NegData.Call("USP_Facturas_Files", Encoding.UTF8.GetString(Convert.FromBase64String(encoded_fct)));
-            MemoryStream zip = new MemoryStream();
-            using (ZipArchive archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
-            {
-                foreach (object path in files.Rows[0].ItemArray)
-                {
-                    using (Stream entry = archive.CreateEntry(Path.GetFileName(path.ToString())).Open())
-                    using (FileStream file = File.OpenRead(Path.Combine(NegData.FilesRoot, path.ToString())))
-                    {
-                        file.CopyTo(entry, bufferSize);
-                    }
-                }
-            }
-            zip.Position = 0;
-            return zip;
+            return NegData.Zip(NegData.Call("USP_Facturas_Files", Encoding.UTF8.GetString(Convert.FromBase64String(encoded_fct))), "name", "path", bufferSize);
         }
 
         public DataTable SearchFacturasDetail(EntFacturacionSearchResponse request)
