@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.IO.Compression;
@@ -17,7 +18,7 @@ namespace Business
             using (MySqlCommand command = new MySqlCommand("CALL " + procedure + "(" + string.Join(", ", args.Select((a, i) => "@p" + i)) + ")", connection))
             {
                 for (int i = 0; i < args.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, args[i]);
+                    command.Parameters.AddWithValue("@p" + i, args[i] is IEnumerable<string> ? string.Join(",", (IEnumerable<string>)args[i]) : args[i]);
                 new MySqlDataAdapter(command).Fill(table);
             }
             return table;

@@ -10,12 +10,12 @@ namespace Business.JalleMex.Public
     {
         public DataTable SearchExpediente(EntExpRequest request)
         {
-            return NegData.Call("USP_Expediente_Search", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.id_tipo, request.referencia, request.fecha_inicio, request.fecha_fin, request.start, request.length);
+            return NegData.Call("USP_Expediente_Search", request.id_usuario, request.clientes, request.id_tipo, request.referencia, request.fecha_inicio, request.fecha_fin, request.start, request.length);
         }
 
         public DataTable SearchExpediente_Count(EntExpRequest request)
         {
-            return NegData.Call("USP_Expediente_Search", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.id_tipo, request.referencia, request.fecha_inicio, request.fecha_fin, 1, 1);
+            return NegData.Call("USP_Expediente_Search", request.id_usuario, request.clientes, request.id_tipo, request.referencia, request.fecha_inicio, request.fecha_fin, 1, 1);
         }
 
         public DataTable GetExpedienteDetail(EntGridDetailExpRequest request)
@@ -41,7 +41,7 @@ namespace Business.JalleMex.Public
 
         public DataTable GetSelOptions_WHClientes(List<string> ListaRFCs, string search)
         {
-            return NegData.Call("USP_Expediente_Sel_Clientes", string.Join(",", ListaRFCs ?? new List<string>()), search);
+            return NegData.Call("USP_Expediente_Sel_Clientes", ListaRFCs, search);
         }
 
         public DataTable GetSelOptions_TipoExpediente(string search)

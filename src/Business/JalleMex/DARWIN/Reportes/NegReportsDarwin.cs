@@ -8,7 +8,7 @@ namespace Business.JalleMex.DARWIN.Reportes
     {
         public DataTable GetListaClientesDarwin(List<string> rfcs)
         {
-            return NegData.Call("USP_Customs_Darwin_Clientes", string.Join(",", rfcs ?? new List<string>()));
+            return NegData.Call("USP_Customs_Darwin_Clientes", rfcs);
         }
 
         public DataTable Valralio_Utils_GetPedimentos(string pedimento, string aduana, string anio, int partidas)
@@ -23,7 +23,7 @@ namespace Business.JalleMex.DARWIN.Reportes
 
         public DataTable GetListRFCsFromValralioToDarwin(List<string> rfcs, int id_usuario, int? id_cliente)
         {
-            return NegData.Call("USP_Customs_Valralio_RFCs", string.Join(",", rfcs ?? new List<string>()), id_usuario, id_cliente);
+            return NegData.Call("USP_Customs_Valralio_RFCs", rfcs, id_usuario, id_cliente);
         }
     }
 }

@@ -12,12 +12,12 @@ namespace Business.JalleMex.Public.ADP.Expediente
     {
         public int ADP_Search_Count(EntExpPedimentoRequest request)
         {
-            return NegData.Count("USP_Customs_ADP_Search", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin, request.pedimento, 1, 1);
+            return NegData.Count("USP_Customs_ADP_Search", request.id_usuario, request.clientes, request.fecha_inicio, request.fecha_fin, request.pedimento, 1, 1);
         }
 
         public List<EntExpPedimentoResponse> ADP_Search(EntExpPedimentoRequest request)
         {
-            return NegData.Call("USP_Customs_ADP_Search", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin, request.pedimento, request.start, request.length).GetAsList<EntExpPedimentoResponse>();
+            return NegData.Call("USP_Customs_ADP_Search", request.id_usuario, request.clientes, request.fecha_inicio, request.fecha_fin, request.pedimento, request.start, request.length).GetAsList<EntExpPedimentoResponse>();
         }
 
         public Stream GetPedimentoFile(string e_path)
@@ -47,7 +47,7 @@ namespace Business.JalleMex.Public.ADP.Expediente
 
         private static Stream Zip(EntExpPedimentoRequest request, string path, bool expediente, int bufferSize)
         {
-            return NegData.Zip(NegData.Call("USP_Customs_ADP_Files", request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin, request.pedimento, path, expediente), "path", "path", bufferSize);
+            return NegData.Zip(NegData.Call("USP_Customs_ADP_Files", request.id_usuario, request.clientes, request.fecha_inicio, request.fecha_fin, request.pedimento, path, expediente), "path", "path", bufferSize);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Data;
 using Entity.JalleMex.Public.Reportes.Pedimentos;
 
@@ -38,7 +37,7 @@ namespace Business.JalleMex.Public.Reportes.Pedimentos
 
         private static DataTable Call(string procedure, EntReportePedimentoRequest request)
         {
-            return NegData.Call(procedure, request.id_usuario, string.Join(",", request.clientes ?? new List<string>()), request.fecha_inicio, request.fecha_fin);
+            return NegData.Call(procedure, request.id_usuario, request.clientes, request.fecha_inicio, request.fecha_fin);
         }
     }
 }
