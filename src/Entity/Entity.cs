@@ -16,18 +16,27 @@ namespace Entity
         public static List<T> GetAsList<T>(this DataTable table) where T : new()
         {
             List<T> list = new List<T>();
+            List<PropertyInfo> properties = new List<PropertyInfo>();
+            List<string> columns = new List<string>();
+            foreach (PropertyInfo property in typeof(T).GetProperties())
+            {
+                DataMemberExtensionAttribute extension = property.GetCustomAttribute<DataMemberExtensionAttribute>();
+                if (extension != null && table.Columns.Contains(extension.DataField ?? property.Name))
+                {
+                    properties.Add(property);
+                    columns.Add(extension.DataField ?? property.Name);
+                }
+            }
             foreach (DataRow row in table.Rows)
             {
                 T item = new T();
-                foreach (PropertyInfo property in typeof(T).GetProperties())
+                for (int i = 0; i < properties.Count; i++)
                 {
-                    DataMemberExtensionAttribute extension = property.GetCustomAttribute<DataMemberExtensionAttribute>();
-                    string column = extension == null ? null : extension.DataField ?? property.Name;
-                    if (column == null || !table.Columns.Contains(column) || row[column] == DBNull.Value)
+                    object value = row[columns[i]];
+                    if (value == DBNull.Value)
                         continue;
-                    Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                    object value = row[column];
-                    property.SetValue(item, value is DateTime && type == typeof(string)
+                    Type type = Nullable.GetUnderlyingType(properties[i].PropertyType) ?? properties[i].PropertyType;
+                    properties[i].SetValue(item, value is DateTime && type == typeof(string)
                         ? ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss")
                         : Convert.ChangeType(value, type));
                 }
