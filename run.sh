@@ -16,7 +16,7 @@ if ! mariadb-admin -h127.0.0.1 -uroot ping >/dev/null 2>&1; then
     --skip-grant-tables >.run/db.log 2>&1 &
   for i in $(seq 30); do mariadb-admin -h127.0.0.1 -uroot ping >/dev/null 2>&1 && break; sleep 1; done
 fi
-pkill -f fastcgi-mono-server4 || true
+[ -f .run/fastcgi.pid ] && kill $(cat .run/fastcgi.pid) 2>/dev/null || true
 nginx -p "$ROOT" -c nginx.conf -s stop 2>/dev/null || true
 mariadb -h127.0.0.1 -uroot -e "DROP DATABASE IF EXISTS $DB; CREATE DATABASE $DB CHARACTER SET utf8mb4;"
 cat database/*.sql | mariadb -h127.0.0.1 -uroot "$DB"
@@ -25,6 +25,7 @@ if [ "$1" = test ]; then
 else
   dotnet build src/JalleMex.csproj
   fastcgi-mono-server4 /applications=/:"$ROOT/src" /socket=tcp:127.0.0.1:9000 >.run/fastcgi.log 2>&1 &
+  echo $! >.run/fastcgi.pid
   nginx -p "$ROOT" -c nginx.conf
   echo "serving http://127.0.0.1:8080/"
 fi

@@ -14,7 +14,14 @@ BEGIN
     (SELECT SUM(enp_peso_neto) FROM entrada_partes WHERE ent_id = e.ent_id) AS total_pesoneto,
     (SELECT SUM(enp_peso_bruto) FROM entrada_partes WHERE ent_id = e.ent_id) AS total_pesobruto,
     (SELECT SUM(enp_cantidad) FROM entrada_partes WHERE ent_id = e.ent_id) AS total_piezas,
-    (SELECT SUM(enp_damage) FROM entrada_partes WHERE ent_id = e.ent_id) AS Damage
+    (SELECT SUM(enp_damage) FROM entrada_partes WHERE ent_id = e.ent_id) AS Damage, e.ent_inbond_folio AS InbondFolio,
+    e.ent_inbond_etiqueta AS InbondEtiqueta, e.ent_inbond_arribo AS FecArriboInbond, e.ent_inbond_cad AS FecInbondCad,
+    IFNULL(e.ent_inbond_folio, '') <> '' AS HasInbond,
+    (SELECT GROUP_CONCAT(DISTINCT enp_nopl) FROM entrada_partes WHERE ent_id = e.ent_id) AS NoPL,
+    EXISTS (SELECT 1 FROM entrada_partes WHERE ent_id = e.ent_id AND enp_nopl <> '') AS packing_list_required,
+    EXISTS (SELECT 1 FROM pronums WHERE ent_id = e.ent_id) AS pronums_list_required,
+    EXISTS (SELECT 1 FROM entrada_campos c JOIN entrada_partes p ON p.enp_id = c.enp_id WHERE p.ent_id = e.ent_id) AS ca_list_required,
+    (SELECT GROUP_CONCAT(DISTINCT d.osd_tipo) FROM entrada_danados d JOIN entrada_partes p ON p.enp_id = d.enp_id WHERE p.ent_id = e.ent_id) AS OSD
   FROM entradas e LEFT JOIN almacenes a ON a.alm_id = e.alm_id LEFT JOIN clientes c ON c.cli_id = e.cli_id
     LEFT JOIN proveedores v ON v.prv_id = e.prv_id LEFT JOIN fleteras f ON f.flt_id = e.flt_id
   WHERE e.ent_id = p_ent_id;
@@ -25,12 +32,14 @@ BEGIN
     enp_cantidad AS Cantidad, enp_umed AS Umed, enp_contenedor AS Contenedor, enp_peso_neto AS PesoNeto,
     enp_peso_bruto AS PesoBruto, enp_fraccion AS Fraccion, enp_pais AS PaisOrigen, enp_overage AS Overage,
     enp_shortage AS Shortage, enp_damage AS Damage, enp_marca AS Marca, enp_modelo AS Modelo,
-    enp_observaciones AS cnp_observaciones, enp_igi AS IGI
-  FROM entrada_partes WHERE ent_id = p_ent_id ORDER BY enp_id;
+    enp_observaciones AS cnp_observaciones, enp_igi AS IGI, enp_nopl AS NoPL,
+    (SELECT GROUP_CONCAT(osd_observaciones) FROM entrada_danados WHERE enp_id = p.enp_id AND osd_tipo <> 'DAM') AS rvnp_observaciones_obs,
+    (SELECT GROUP_CONCAT(osd_observaciones) FROM entrada_danados WHERE enp_id = p.enp_id AND osd_tipo = 'DAM') AS rvnp_observaciones_dam
+  FROM entrada_partes p WHERE ent_id = p_ent_id ORDER BY enp_id;
 END //
 CREATE PROCEDURE USP_Rpt_Entrada_Footer(p_ent_id INT)
 BEGIN
-  SELECT ent_recibido AS RecibidoPor, ent_capturado AS CapturadaPor, ent_revisado AS RevisadoPor
+  SELECT ent_recibido AS RecibidoPor, ent_capturado AS CapturadaPor, ent_revisado AS RevisadoPor, ent_descarga_id AS DescargaId
   FROM entradas WHERE ent_id = p_ent_id;
 END //
 CREATE PROCEDURE USP_Rpt_Entrada_CA(p_ent_id INT)

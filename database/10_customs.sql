@@ -1,5 +1,3 @@
-ALTER TABLE pedimentos ADD COLUMN IF NOT EXISTS ped_partidas INT DEFAULT 0, ADD COLUMN IF NOT EXISTS ped_usuario VARCHAR(50),
-  ADD COLUMN IF NOT EXISTS ped_soia VARCHAR(50), ADD COLUMN IF NOT EXISTS ped_importe DECIMAL(18,2);
 CREATE TABLE pedimento_partidas (par_id INT PRIMARY KEY, ped_id INT, par_num INT, par_fraccion VARCHAR(20), par_descripcion VARCHAR(200),
   par_cantidad DECIMAL(18,3), par_valor DECIMAL(18,2), par_iva DECIMAL(18,2));
 CREATE TABLE dwn_clientes (dcl_clave VARCHAR(20) PRIMARY KEY, dcl_nombre VARCHAR(200), dcl_rfc VARCHAR(20));
@@ -14,7 +12,7 @@ RETURN EXISTS (SELECT 1 FROM pedimentos WHERE ped_id = p_ped_id
   AND ped_numero LIKE CONCAT('%', IFNULL(p_pedimento, ''), '%')) //
 CREATE PROCEDURE USP_Customs_Darwin_Clientes(p_rfcs TEXT)
 SELECT dcl_clave AS Clave, dcl_nombre AS NombreCliente, dcl_rfc AS RFC FROM dwn_clientes
-WHERE IFNULL(p_rfcs, '') = '' OR FIND_IN_SET(dcl_rfc, p_rfcs) ORDER BY dcl_nombre //
+WHERE FIND_IN_SET(dcl_rfc, p_rfcs) ORDER BY dcl_nombre //
 CREATE PROCEDURE USP_Customs_Valralio_RFCs(p_rfcs TEXT, p_usr_id INT, p_cli_id INT)
 SELECT DISTINCT c.cli_rfc AS RFC FROM clientes c JOIN usuarios_clientes u ON u.cli_id = c.cli_id AND u.usr_id = p_usr_id
 WHERE (IFNULL(p_rfcs, '') = '' OR FIND_IN_SET(c.cli_rfc, p_rfcs)) AND IFNULL(p_cli_id, 0) IN (0, c.cli_id) ORDER BY RFC //

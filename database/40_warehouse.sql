@@ -1,4 +1,3 @@
-ALTER TABLE entrada_partes ADD COLUMN pro_id INT;
 CREATE TABLE pronums (pro_id INT PRIMARY KEY, pro_numero VARCHAR(50), ent_id INT);
 CREATE TABLE rampas (ram_id INT PRIMARY KEY, alm_id INT, ram_nombre VARCHAR(100));
 CREATE TABLE status_tree (sts_id INT, lc_key VARCHAR(10), sts_parent INT, sts_nombre VARCHAR(100), PRIMARY KEY (sts_id, lc_key));

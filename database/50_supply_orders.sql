@@ -11,10 +11,11 @@ SET @p = 'Rpt.SM.SupplyOrder';
 INSERT INTO page_labels (pg_key, lc_key, lbl_key, lbl_text) VALUES (@p, 'es-MX', 'TITLE', 'Solicitud de mercancía'),
   (@p, 'en-US', 'TITLE', 'Supply order'), (@p, 'es-MX', 'CLIENT', 'Cliente'), (@p, 'en-US', 'CLIENT', 'Client'),
   (@p, 'es-MX', 'PART', 'Número de parte'), (@p, 'en-US', 'PART', 'Part number'), (@p, 'es-MX', 'QTY', 'Cantidad'), (@p, 'en-US', 'QTY', 'Quantity');
+INSERT INTO clientes (cli_id, cli_nombre) VALUES (1000, 'Cliente Mil');
 INSERT INTO sm_orders (os_id, os_folio, cli_id, usr_id) VALUES (1039, 'OS-001039', 1000, 1000);
 INSERT INTO sm_order_items (os_id, parte, ubicacion, cantidad) VALUES (1039, 'PN-1000', 'A-01', 10);
 DELIMITER //
-CREATE PROCEDURE USP_SM_Order_Search(p_usr_id INT, p_cli_id INT, p_folio VARCHAR(20), p_status INT, p_fecha_inicio DATE, p_fecha_fin DATE,
+CREATE PROCEDURE USP_SM_Order_Search(p_usr_id INT, p_os_id INT, p_cli_id INT, p_folio VARCHAR(20), p_status INT, p_fecha_inicio DATE, p_fecha_fin DATE,
   p_start INT, p_length INT)
 BEGIN
   DECLARE v_off INT DEFAULT GREATEST(IFNULL(p_start, 1) - 1, 0);
@@ -22,7 +23,7 @@ BEGIN
   SELECT o.*, c.cli_nombre, COUNT(*) OVER () AS totalRows
   FROM sm_orders o LEFT JOIN clientes c ON c.cli_id = o.cli_id
   WHERE o.cli_id IN (SELECT cli_id FROM usuarios_clientes WHERE usr_id = p_usr_id) AND (IFNULL(p_cli_id, 0) = 0 OR o.cli_id = p_cli_id)
-    AND (IFNULL(p_folio, '') = '' OR o.os_folio LIKE CONCAT('%', p_folio, '%')) AND (IFNULL(p_status, 0) = 0 OR o.status = p_status)
+    AND IFNULL(p_os_id, 0) IN (0, o.os_id) AND (IFNULL(p_folio, '') = '' OR o.os_folio LIKE CONCAT('%', p_folio, '%')) AND (IFNULL(p_status, 0) = 0 OR o.status = p_status)
     AND (p_fecha_inicio IS NULL OR o.fecha >= p_fecha_inicio) AND (p_fecha_fin IS NULL OR o.fecha < p_fecha_fin + INTERVAL 1 DAY)
   ORDER BY o.os_id DESC LIMIT v_off, v_len;
 END //
@@ -63,8 +64,9 @@ BEGIN
   DECLARE v_len INT DEFAULT IF(IFNULL(p_length, -1) < 0, 2147483647, p_length);
   SELECT i.osi_id, i.parte, i.ubicacion, i.descripcion, i.cantidad, DATE_FORMAT(i.fecha, '%d %b %Y', REPLACE(p_lcc_code, '-', '_')) AS fecha,
     IF(p_with_totals, SUM(i.cantidad) OVER (), NULL) AS total_cantidad, COUNT(*) OVER () AS totalRows
-  FROM (SELECT s.*, (SELECT MAX(enp_descripcion) FROM entrada_partes WHERE enp_parte = s.parte) AS descripcion
-    FROM sm_order_items s WHERE s.os_id = p_os_id) i
+  FROM (SELECT s.*, (SELECT MAX(p.enp_descripcion) FROM entrada_partes p JOIN entradas e ON e.ent_id = p.ent_id
+      WHERE p.enp_parte = s.parte AND e.cli_id = o.cli_id) AS descripcion
+    FROM sm_order_items s JOIN sm_orders o ON o.os_id = s.os_id WHERE s.os_id = p_os_id) i
   WHERE (IFNULL(p_parte, '') = '' OR i.parte LIKE CONCAT('%', p_parte, '%'))
     AND (IFNULL(p_ubicacion, '') = '' OR i.ubicacion = p_ubicacion)
     AND (IFNULL(p_descripcion, '') = '' OR i.descripcion LIKE CONCAT('%', p_descripcion, '%'))

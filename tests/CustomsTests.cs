@@ -39,6 +39,7 @@ REPLACE INTO dwn_clientes VALUES ('D4001','A','R4001'),('D4002','B','R4002')");
         public void DarwinClientsAndRfcs()
         {
             Assert.Equal("D4001", service.GetListClientsFromDarwin(new List<string> { "R4001" }).Tables[0].Select().Single()["Clave"]);
+            Assert.Empty(service.GetListClientsFromDarwin(new List<string>()).Tables[0].Rows);
             List<string> rfcs = new List<string> { "R4001", "R4002", "R4003" };
             Assert.Equal(2, service.GetListRFCsFromValralioToDarwin(rfcs, 4001, null).Tables[0].Rows.Count);
             Assert.Equal("R4002", service.GetListRFCsFromValralioToDarwin(rfcs, 4001, 4002).Tables[0].Select().Single()["RFC"]);

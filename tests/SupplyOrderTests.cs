@@ -24,6 +24,7 @@ namespace JalleMex.Tests
             var r = new EntSMreqSearchRequest { id_usuario = 1201, length = -1 };
             Assert.Equal(new[] { 1202, 1201 }, s.Get_sm_req_Search(r).Select(o => o.os_id));
             Assert.Equal(2, s.Get_sm_req_Search_Counter(r));
+            Assert.Equal("A", Assert.Single(s.Get_sm_req_Search(new EntSMreqSearchRequest { id_usuario = 1201, os_id = 1201, length = -1 })).os_folio);
             r.start = 2;
             r.length = 1;
             Assert.Equal("A", Assert.Single(s.Get_sm_req_Search(r)).os_folio);
@@ -53,7 +54,8 @@ namespace JalleMex.Tests
         public void P22_OrderItems()
         {
             Db.Run("DELETE FROM sm_orders WHERE os_id IN (1401, 1402); INSERT IGNORE INTO usuarios_clientes VALUES (1401, 1401);"
-                + "INSERT IGNORE INTO entrada_partes (enp_id, enp_parte, enp_descripcion) VALUES (1401, 'PN1401', 'Valve');"
+                + "INSERT IGNORE INTO entradas (ent_id, cli_id) VALUES (1401, 1401), (1402, 1402);"
+                + "INSERT IGNORE INTO entrada_partes (enp_id, ent_id, enp_parte, enp_descripcion) VALUES (1401, 1401, 'PN1401', 'Valve'), (1402, 1402, 'PN1401', 'Wrong');"
                 + "INSERT INTO sm_orders (os_id, cli_id) VALUES (1401, 1401), (1402, 1401);");
             var s = new ProformasDataService();
             var item = s.sm_req_item_Add(new EntSMreqAddItemListRequest { os_id = 1401, parte = "PN1401", ubicacion = "L1", cantidad = 3 });

@@ -22,6 +22,7 @@ INSERT IGNORE INTO entradas (ent_id, ent_folio, cli_id, prv_id, alm_id, flt_id, 
   (102, 'E-102', 101, 100, 100, 100, '2026-01-15', 'F3', 1, '', '', ''), (103, 'E-103', 100, 100, 100, 100, '2026-03-01', 'F4', 1, '', '', '');
 INSERT IGNORE INTO entrada_partes (enp_id, ent_id, enp_parte, enp_cantidad, enp_ubicacion, enp_damage) VALUES
   (100, 100, 'NP-1', 10, 'R1', 1), (101, 100, 'NP-2', 5, 'R2', 0), (102, 102, 'NP-3', 7, 'R1', 0), (103, 103, 'NP-4', 4, 'R1', 0);
+UPDATE entradas SET ent_inbond_folio = 'IB-1' WHERE ent_id = 100;
 INSERT IGNORE INTO entrada_campos VALUES (100, 100, 'Lote', 'L-9');
 INSERT IGNORE INTO entrada_danados VALUES (100, 100, 'DAM', 1, 'Caja rota');
 INSERT IGNORE INTO ordenes_carga (oc_id, oc_folio, cli_id, flt_id, oc_fecha) VALUES (100, 'OC-100', 100, 100, '2026-03-05'), (101, 'OC-101', 101, 100, '2026-03-06');
@@ -43,10 +44,13 @@ INSERT INTO page_labels VALUES ('VRPTENT', 'es-MX', 'ENTNUM', 'Entrada', NULL), 
             var header = service.GetHeaderInfo(100).Single();
             Assert.Equal("E-100", header.Folio);
             Assert.Equal("Fletera Uno", header.Flete);
+            Assert.True(header.HasInbond && header.ca_list_required);
+            Assert.Equal("DAM", header.OSD);
             Assert.Equal(new[] { "NP-1", "NP-2" }, service.GetBodyData(100).Select(b => b.PartNumber));
             Assert.Equal("Carla", service.GetFooterData(100).Single().RevisadoPor);
             Assert.Equal("L-9", service.GetCAFields(100).Single().CA_Valor);
             Assert.Equal("Caja rota", service.GetDamagedNumPartsByEnt(100).Single().onp_observaciones);
+            Assert.Equal("Caja rota", service.GetBodyData(100)[0].rvnp_observaciones_dam);
             Assert.Empty(service.GetBodyData(999));
             Assert.Empty(service.GetHeaderInfo(999));
         }
