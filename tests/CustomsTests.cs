@@ -73,6 +73,7 @@ REPLACE INTO dwn_clientes VALUES ('D4001','A','R4001'),('D4002','B','R4002')");
             string e_path = Convert.ToBase64String(Encoding.UTF8.GetBytes("c4000/p1"));
             Assert.Equal("p1", Encoding.UTF8.GetString(service.GetPedimentoBytes(e_path)));
             Assert.Equal("p1", new StreamReader(service.GetPedimentoFile(e_path)).ReadToEnd());
+            Assert.Throws<UnauthorizedAccessException>(() => service.GetPedimentoFile(Convert.ToBase64String(Encoding.UTF8.GetBytes("../JalleMex.Tests.dll.config"))));
             Assert.Equal(new[] { "c4000/e1a", "c4000/e1b" }, Entries(service.GetPedimentoExpediente(e_path)));
             EntExpPedimentoRequest request = new EntExpPedimentoRequest { id_usuario = 4001, length = 1 };
             Assert.Equal(new[] { "c4000/p2", "c4000/p1" }, Entries(service.GetMassivePedimentosADP(request)));

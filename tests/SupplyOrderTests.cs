@@ -80,7 +80,9 @@ namespace JalleMex.Tests
             Db.Run("DELETE FROM sm_orders WHERE os_id = 1501; INSERT INTO sm_orders (os_id, os_folio) VALUES (1501, 'OS-T1501');"
                 + "INSERT INTO sm_order_items (os_id, parte) VALUES (1501, 'PN1501')");
             var s = new ProformasDataService();
-            Assert.Equal("OS_OS-T1501", s.sm_GetRpt(1501, "en-US").fileName);
+            var rpt = s.sm_GetRpt(1501, "en-US");
+            Assert.Equal("OS_OS-T1501", rpt.fileName);
+            Assert.Equal(rpt.size, rpt.content.Length);
             string pdf = new StreamReader(s.sm_GetRptStream(1501, "en-US"), Encoding.GetEncoding(28591)).ReadToEnd();
             Assert.StartsWith("%PDF", pdf);
             Assert.Contains("OS-T1501", pdf);

@@ -15,5 +15,7 @@ namespace JalleMex.Entities.Files
         public int size { get; set; }
         [DataMember()]
         public string fileName { get; set; }
+        [DataMember()]
+        public byte[] content { get; set; }
     }
 }

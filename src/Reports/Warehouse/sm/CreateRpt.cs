@@ -85,6 +85,7 @@ namespace JalleMex.Reports.Warehouse.sm
             // The file.
             myFile.fileName = "OS_" + HeaderRpt.Rows[0]["os_folio"];
             myFile.size = renderedBytes.Length;
+            myFile.content = renderedBytes;
             return myFile;
         }
 

@@ -32,7 +32,9 @@ namespace JalleMex.Reports.Warehouse.sm
                 "attachment; filename=" + myReport.fileName + "." + myReport.extension);
             Response.AddHeader("content-length", myReport.size.ToString());
             Response.AddHeader("Content-Type", myReport.mimeType + "; " + myReport.encoding);
+            Response.BinaryWrite(myReport.content);
             Response.Flush();
+            Response.End();
         }
 
         private void GetRptStream(int os_id, string lcc_code)
@@ -43,6 +45,7 @@ namespace JalleMex.Reports.Warehouse.sm
             Response.Clear();
             myReport.CopyTo(Response.OutputStream, 1024);
             Response.Flush();
+            Response.End();
         }
     }
 }

@@ -26,7 +26,11 @@ namespace Business.JalleMex.Public.ADP.Expediente
 
         public byte[] GetPedimentoBytes(string e_path)
         {
-            return File.ReadAllBytes(Path.Combine(NegData.FilesRoot, Encoding.UTF8.GetString(Convert.FromBase64String(e_path))));
+            string root = Path.GetFullPath(NegData.FilesRoot) + Path.DirectorySeparatorChar;
+            string file = Path.GetFullPath(Path.Combine(root, Encoding.UTF8.GetString(Convert.FromBase64String(e_path))));
+            if (!file.StartsWith(root, StringComparison.Ordinal))
+                throw new UnauthorizedAccessException(e_path);
+            return File.ReadAllBytes(file);
         }
 
         public Stream GetPedimentoExpediente(string e_path, int bufferSize)
