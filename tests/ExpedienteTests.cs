@@ -20,7 +20,7 @@ namespace JalleMex.Tests
             + "INSERT INTO expediente_docs VALUES (6001,6001,'a.txt','exp6001/a.txt'),(6002,6001,'b.txt','exp6001/b.txt'),(6003,6002,'c.txt','exp6002/c.txt');";
 
         [Fact]
-        public void P13_SearchAndDetail()
+        public void ExpedienteSearchAndDetail()
         {
             Db.Run(Data);
             var s = new ProformasDataService();
@@ -37,7 +37,7 @@ namespace JalleMex.Tests
         }
 
         [Fact]
-        public void P14_Downloads()
+        public void ExpedienteDownloads()
         {
             Db.Run(Data);
             Db.WriteFile("exp6001/a.txt", "doc A");
@@ -49,7 +49,7 @@ namespace JalleMex.Tests
         }
 
         [Fact]
-        public void P15_SelectOptions()
+        public void SelectOptions()
         {
             Db.Run(Data);
             var s = new ProformasDataService();

@@ -16,7 +16,7 @@ namespace JalleMex.Tests
     public class SupplyOrderTests
     {
         [Fact]
-        public void P20_OrderSearch()
+        public void OrderSearch()
         {
             Db.Run("DELETE FROM sm_orders WHERE cli_id IN (1201, 1202); INSERT IGNORE INTO usuarios_clientes VALUES (1201, 1201);"
                 + "INSERT INTO sm_orders (os_id, os_folio, cli_id, status, fecha) VALUES (1201, 'A', 1201, 1, '2024-01-10'), (1202, 'B', 1201, 2, '2024-02-10'), (1203, 'C', 1202, 1, '2024-01-10')");
@@ -36,7 +36,7 @@ namespace JalleMex.Tests
         }
 
         [Fact]
-        public void P21_OrderAddSaveSend()
+        public void OrderAddSaveSend()
         {
             Db.Run("DELETE FROM sm_orders WHERE cli_id IN (1301, 1302); INSERT IGNORE INTO usuarios_clientes VALUES (1301, 1301)");
             var s = new ProformasDataService();
@@ -51,7 +51,7 @@ namespace JalleMex.Tests
         }
 
         [Fact]
-        public void P22_OrderItems()
+        public void OrderItems()
         {
             Db.Run("DELETE FROM sm_orders WHERE os_id IN (1401, 1402); INSERT IGNORE INTO usuarios_clientes VALUES (1401, 1401);"
                 + "INSERT IGNORE INTO entradas (ent_id, cli_id) VALUES (1401, 1401), (1402, 1402);"
@@ -75,7 +75,7 @@ namespace JalleMex.Tests
         }
 
         [Fact]
-        public void P23_OrderPdf()
+        public void OrderPdf()
         {
             Db.Run("DELETE FROM sm_orders WHERE os_id = 1501; INSERT INTO sm_orders (os_id, os_folio) VALUES (1501, 'OS-T1501');"
                 + "INSERT INTO sm_order_items (os_id, parte) VALUES (1501, 'PN1501')");
@@ -90,7 +90,7 @@ namespace JalleMex.Tests
         }
 
         [Fact]
-        public void P24_Comments()
+        public void Comments()
         {
             Db.Run("DELETE FROM sm_orders WHERE os_id IN (1601, 1602); INSERT INTO sm_orders (os_id) VALUES (1601), (1602);"
                 + "INSERT INTO sm_comments (os_id, comentario) VALUES (1602, 'other')");
