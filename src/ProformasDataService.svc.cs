@@ -130,9 +130,7 @@ namespace JalleMex
         public System.IO.Stream GetMassivePedimentosExpADP(EntExpPedimentoRequest req)
         {
             NegExpPedimento BN = new NegExpPedimento();
-            System.IO.Stream stream = BN.PedimentoExpADPGetMassiveZIP(req, 4096);
-
-            return stream;
+            return BN.PedimentoExpADPGetMassiveZIP(req, 4096);
         }
         #endregion
 
@@ -358,19 +356,15 @@ namespace JalleMex
         {
             System.Data.DataSet dts = new DataSet();
             NegPubExpediente Bn = new NegPubExpediente();
-            System.Data.DataTable DT = new DataTable();
-            DT = Bn.GetSelOptions_WHClientes(ListaRFCs, search);
 
-            dts.Tables.Add(DT);
+            dts.Tables.Add(Bn.GetSelOptions_WHClientes(ListaRFCs, search));
 
             return dts;
         }
 
         public List<EntSelectOptions> GetSelOptions_WHClientes_AsList(List<string> ListaRFCs, string search)
         {
-            System.Data.DataSet dts = new DataSet();
             NegPubExpediente Bn = new NegPubExpediente();
-            System.Data.DataTable DT = new DataTable();
 
             return Bn.GetSelOptions_WHClientes(ListaRFCs, search).GetAsList<EntSelectOptions>();
         }
@@ -422,7 +416,7 @@ namespace JalleMex
         public List<EntRptInvNPLabelsResponse> ValralioDS_GetInventario_NP_Labels(string lc_key)
         {
             var BN = new NegWCFInventario();
-            return BN.GetInventarioNP_Labels(lc_key).GetAsList<EntRptInvNPLabelsResponse>(); ;
+            return BN.GetInventarioNP_Labels(lc_key).GetAsList<EntRptInvNPLabelsResponse>();
         }
         #endregion
         #endregion # INVENTARIO NEW
@@ -491,9 +485,7 @@ namespace JalleMex
         {
             Business.JalleMex.Warehouse.Stock.Search.NegSearch BN = new Business.JalleMex.Warehouse.Stock.Search.NegSearch();
 
-            var lst = BN.Get_Stock_Search(request);
-
-            return lst;
+            return BN.Get_Stock_Search(request);
         }
 
         public List<EntSelectOptions> GetStatus_Tree(EntSelectOptionsRequest search) 
