@@ -18,7 +18,7 @@ namespace Business
             using (MySqlCommand command = new MySqlCommand("CALL " + procedure + "(" + string.Join(", ", args.Select((a, i) => "@p" + i)) + ")", connection))
             {
                 for (int i = 0; i < args.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, args[i] is IEnumerable<string> ? string.Join(",", (IEnumerable<string>)args[i]) : args[i]);
+                    command.Parameters.AddWithValue("@p" + i, args[i] is IEnumerable<string> values ? string.Join(",", values) : args[i]);
                 new MySqlDataAdapter(command).Fill(table);
             }
             return table;
@@ -32,7 +32,7 @@ namespace Business
         public static int Count(string procedure, params object[] args)
         {
             DataTable table = Call(procedure, args);
-            return table.Rows.Count == 0 ? 0 : System.Convert.ToInt32(table.Rows[0]["totalRows"]);
+            return table.Rows.Count == 0 ? 0 : Convert.ToInt32(table.Rows[0]["totalRows"]);
         }
 
         public static Stream Zip(DataTable files, string name, string path, int bufferSize)

@@ -36,8 +36,8 @@ namespace Entity
                     if (value == DBNull.Value)
                         continue;
                     Type type = Nullable.GetUnderlyingType(properties[i].PropertyType) ?? properties[i].PropertyType;
-                    properties[i].SetValue(item, value is DateTime && type == typeof(string)
-                        ? ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss")
+                    properties[i].SetValue(item, value is DateTime date && type == typeof(string)
+                        ? date.ToString("yyyy-MM-dd HH:mm:ss")
                         : Convert.ChangeType(value, type));
                 }
                 list.Add(item);
